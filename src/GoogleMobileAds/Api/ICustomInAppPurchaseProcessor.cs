@@ -1,0 +1,10 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Implemented by the app to handle each purchase itself.
+    /// </summary>
+    public interface ICustomInAppPurchaseProcessor
+    {
+        void ProcessInAppPurchase(ICustomInAppPurchase purchase);
+    }
+}

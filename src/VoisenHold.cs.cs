@@ -1,0 +1,92 @@
+using UnityEngine;
+using System.Collections;
+
+public class VoisenHold : Holdable {
+	public Sprite[] sprite;
+	public GameObject khoi;
+	private int currentFrame;
+	private SpriteRenderer render;
+	private bool nhapnhay;
+	private AudioSource sound;
+	public GameObject bg;
+	public Animator ani;
+	public int step = 1;
+
+	public override void Prepare()
+	{
+		render = GetComponent<SpriteRenderer>();
+		nonEnable ();
+		sound = GetComponent<AudioSource> ();
+	}
+
+	public override void StartHold()
+	{
+		Normal ();
+		khoi.SetActive (true);
+		sound.enabled = true;
+		bg.SetActive (false);
+		ani.Play ("normal", -1, 0);
+	}
+	public override void Holding()
+	{
+	}
+	public override void FinishHold()
+	{
+		khoi.SetActive (false);
+		sound.enabled = false;
+	}
+	public override void EndHold()
+	{
+		if (GameOneManager.current.step == step) 
+		{
+			Nhapnhay ();
+		}
+		bg.SetActive (true);
+	}
+
+
+	public void Nhapnhay()
+	{
+		if (!nhapnhay) 
+		{
+			ani.Play ("lunglinh", -1, 0);
+			nhapnhay = true;
+			StartCoroutine("changeSprite");
+		}
+	}
+	public void Normal()
+	{
+		nhapnhay = false;
+	}
+	public void setEnable()
+	{
+		Color c = render.material.color;
+		c.a = 1;
+		render.material.color = c;
+	}
+	public void nonEnable()
+	{
+		Color c = render.material.color;
+		c.a = 0.5f;
+		render.material.color = c;
+	}
+
+	private IEnumerator changeSprite()
+	{
+		while (nhapnhay) 
+		{
+
+			currentFrame += 1;
+			if (currentFrame >= sprite.Length) 
+			{
+				currentFrame = 0;
+			}
+			render.sprite = sprite[currentFrame];
+			yield return new WaitForSeconds(1f);
+		}
+		currentFrame = 0;
+		render.sprite = sprite[currentFrame];
+
+	}
+
+}

@@ -1,0 +1,89 @@
+using UnityEngine;
+using System.Collections;
+
+public class luocHold : Holdable {
+	public Sprite[] sprite;
+	private int currentFrame;
+	private SpriteRenderer render;
+	private bool nhapnhay;
+	public GameObject bg;
+	public Animator ani;
+	public int step = 1;
+
+	public override void Prepare()
+	{
+		render = GetComponent<SpriteRenderer>();
+		nonEnable ();
+	}
+
+	public override void StartHold()
+	{
+		Normal ();
+		ToolsManager.current.hideSomeThing ();
+		bg.SetActive (false);
+		ani.Play ("normal", -1, 0);
+		transform.rotation = Quaternion.Euler (new Vector3(0, 0, -90));
+	}
+	public override void Holding()
+	{
+	}
+	public override void FinishHold()
+	{
+		transform.rotation = Quaternion.Euler (new Vector3(0, 0, 0));
+	}
+	public override void EndHold()
+	{
+		if (GameOneManager.current.step == step) 
+		{
+			Nhapnhay ();
+		}
+		bg.SetActive (true);
+	}
+
+
+	public void Nhapnhay()
+	{
+		if (!nhapnhay) 
+		{
+			ani.Play ("lunglinh", -1, 0);
+			nhapnhay = true;
+			StartCoroutine("changeSprite");
+		}
+	}
+	public void Normal()
+	{
+		nhapnhay = false;
+	}
+	public void setEnable()
+	{
+		Color c = render.material.color;
+		c.a = 1;
+		render.material.color = c;
+	}
+	public void nonEnable()
+	{
+		Color c = render.material.color;
+		c.a = 0.5f;
+		render.material.color = c;
+	}
+
+	private IEnumerator changeSprite()
+	{
+		while (nhapnhay) 
+		{
+
+			currentFrame += 1;
+			if (currentFrame >= sprite.Length) 
+			{
+				currentFrame = 0;
+			}
+			render.sprite = sprite[currentFrame];
+			yield return new WaitForSeconds(1f);
+		}
+		currentFrame = 0;
+		render.sprite = sprite[currentFrame];
+
+	}
+
+
+}

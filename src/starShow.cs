@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class starShow : MonoBehaviour {
+
+	private SpriteRenderer render;
+
+	public Sprite[] sprite;
+
+	void Start () {
+		render = GetComponent<SpriteRenderer>  ();
+	}
+	/// <summary>
+	/// show uses index 1, so sprite needs at least two entries.
+	/// </summary>
+	public void setSprite(int i){
+		render.sprite = sprite [i];
+	}
+	public void show(){
+		setSprite (1);
+	}
+
+}
