@@ -24,7 +24,7 @@ public class AliceController : MonoBehaviour {
     /// </summary>
     void OnTriggerEnter2D(Collider2D coli) {
         ItemCarry item = coli.gameObject.GetComponent<ItemCarry>();
-        if (item.getTag() == paraGlobal.ITEM_TAG.AO || item.getTag() == paraGlobal.ITEM_TAG.AO2 || item.getTag() == paraGlobal.ITEM_TAG.AO3) {
+        if (item.getTag() == paraGlobal.ITEM_TAG.AO1 || item.getTag() == paraGlobal.ITEM_TAG.AO2 || item.getTag() == paraGlobal.ITEM_TAG.AO3) {
             render_ao.sprite = item.getSprite();
             GM.current.getParticle(0, ao.transform.position);
             Destroy(coli.gameObject);

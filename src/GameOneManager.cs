@@ -15,6 +15,7 @@ public class GameOneManager : MonoBehaviour {
 		}else{
 			Destroy (gameObject);
 		}
+		Invoke ("Init", 0);
 	}
 	/// <summary>
 	/// audio and Think reschedule themselves, so each keeps running from here on.

@@ -13,6 +13,7 @@ public class GameTwoMNG : MonoBehaviour {
         else{
             Destroy(this.gameObject);
         }
+        Invoke("Init", 0);
 	}
     /// <summary>
     /// Items_choiseMNG.current must already be set when this runs.

@@ -21,6 +21,7 @@ public class Items_choiseMNG : MonoBehaviour {
 	}
     public void startani() {
         baseani.enabled = true;
+        getItems();
     }
     /// <summary>
     /// The selected button plays "scale" and the others "normal", each restarting at time 0.
