@@ -15,12 +15,18 @@ public static class Host
 		while ((line = Console.ReadLine()) != null)
 		{
 			try { command(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
-			catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+			catch (Exception e) when (e is ArgumentException || e is FormatException)
 			{
 				Engine.Print("error: " + e.Message);
 			}
+			catch (IndexOutOfRangeException)
+			{
+				Engine.Print("error: " + usage);
+			}
 		}
 	}
+
+	const string usage = "commands: wait S, click NAME, drag NAME THROUGH..., look [NAME]";
 
 	static void command(string[] w)
 	{
@@ -31,7 +37,7 @@ public static class Host
 			case "click": click(w[1]); break;
 			case "drag": drag(w[1], w.Skip(2).ToArray()); break;
 			case "look": look(w.Length > 1 ? w[1] : null); break;
-			default: throw new ArgumentException("unknown command " + w[0] + " (wait S, click NAME, drag NAME THROUGH..., look [NAME])");
+			default: throw new ArgumentException("unknown command " + w[0] + "; " + usage);
 		}
 	}
 
