@@ -60,6 +60,7 @@ public class KeoHold : Holdable {
 		{
 			ani2.Play ("lunglinh", -1, 0);
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

@@ -45,6 +45,7 @@ public class NhapnhayHold : Holdable {
 		{
 			ani.Play ("lunglinh", -1, 0);
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

@@ -29,6 +29,7 @@ public class NhuomHold : MonoBehaviour {
 		{
 			ani.Play ("lunglinh", -1, 0);
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

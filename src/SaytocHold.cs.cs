@@ -53,6 +53,7 @@ public class SaytocHold : Holdable {
 		{
 			ani.Play ("lunglinh", -1, 0);
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

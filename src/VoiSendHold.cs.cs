@@ -36,6 +36,7 @@ public class VoiSendHold : Holdable {
 		if (!nhapnhay) 
 		{
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

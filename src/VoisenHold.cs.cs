@@ -51,6 +51,7 @@ public class VoisenHold : Holdable {
 		{
 			ani.Play ("lunglinh", -1, 0);
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

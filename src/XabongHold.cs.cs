@@ -49,6 +49,7 @@ public class XabongHold : Holdable {
 		{
 			ani.Play ("lunglinh", -1, 0);
 			nhapnhay = true;
+			StopCoroutine("changeSprite");
 			StartCoroutine("changeSprite");
 		}
 	}

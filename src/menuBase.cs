@@ -21,6 +21,7 @@ public class menuBase : MonoBehaviour {
 			current = this;
 		}else{
 			Destroy(gameObject);
+			return;
 		}
 		getMenu ();
 	}

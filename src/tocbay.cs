@@ -15,6 +15,7 @@ public class tocbay : MonoBehaviour {
         Vector3 target_dir = -Vector3.up + 0.4f / k * (eps / k);
         transform.rotation = Quaternion.FromToRotation(-Vector3.up,target_dir - Vector3.up);
         Vector3 rot = transform.rotation.eulerAngles;
+        if (rot.z > 180f) rot.z -= 360f;
         rot.z = Mathf.Clamp(rot.z, -25f, 25f);
         transform.rotation = Quaternion.Euler(rot);
     }

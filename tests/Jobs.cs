@@ -110,7 +110,11 @@ public class Jobs : Play
 		Engine.Move(new Vector3(-1.5f, 1f, 0));
 		Engine.Frame();
 		Assert.True(shown("saytoc_khoi"));
-		Assert.NotEqual(0, find("tocsay").transform.rotation.eulerAngles.z);
+		float left = find("tocsay").transform.rotation.eulerAngles.z;
+		Assert.NotEqual(0, left);
+		Engine.Move(new Vector3(1.5f, 1f, 0));
+		Engine.Frame();
+		Assert.Equal(360 - left, find("tocsay").transform.rotation.eulerAngles.z, 3);
 		Engine.Release();
 		wait(0.6f);
 		drag("saytoc", bubbles);

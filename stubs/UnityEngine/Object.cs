@@ -179,7 +179,12 @@ namespace UnityEngine
 
 		public void StartCoroutine(string methodName)
 		{
-			Engine.run(this, (IEnumerator)Engine.find(GetType(), methodName).Invoke(this, null));
+			Engine.run(this, methodName, (IEnumerator)Engine.find(GetType(), methodName).Invoke(this, null));
+		}
+
+		public void StopCoroutine(string methodName)
+		{
+			Engine.stop(this, methodName);
 		}
 
 		internal override Component copy()
