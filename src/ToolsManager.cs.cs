@@ -57,10 +57,10 @@ public class ToolsManager : MonoBehaviour {
 		else if (tool == paraGlobal.TOOL.NONSTEP) 
 		{
 			saytoc.realeaseHold ();
-			tools [0].enabled = true;
-			tools [4].enabled = true;
-			tools [5].enabled = true;
-			tools [6].enabled = true;
+			tools [paraGlobal.toolId (paraGlobal.TOOL.LUOC)].enabled = true;
+			tools [paraGlobal.toolId (paraGlobal.TOOL.KEO)].enabled = true;
+			tools [paraGlobal.toolId (paraGlobal.TOOL.XOAN)].enabled = true;
+			tools [paraGlobal.toolId (paraGlobal.TOOL.NHUOM)].enabled = true;
 			lammoAll ();
 			nonStep (); 
 		}
@@ -100,7 +100,7 @@ public class ToolsManager : MonoBehaviour {
 	}
 	public void releaseKeo()
 	{
-		tools [4].enabled = false;
+		tools [paraGlobal.toolId (paraGlobal.TOOL.KEO)].enabled = false;
 		keo.realeaseHold ();
 		keo.nonEnable ();
 		keo.Normal ();
