@@ -22,9 +22,8 @@ public class BigHero : MonoBehaviour {
     /// </summary>
     public void sendTo(Transform victim, paraGlobal.ITEM_TAG tag) {
         
-        Vector3 re = Vector3.zero;
         int id = paraGlobal.getID(tag);
-        re = items[id].transform.position;
+        Vector3 re = items[id].position;
         TweenParms pa = new TweenParms();
         pa.Prop("position", re);
         pa.Ease(type);

@@ -14,10 +14,9 @@ public class ScoreShow : MonoBehaviour {
 			if(score < targetScore){
 				score = targetScore;
 				int[] array = IntToIntArray(score);
-				int length = array.Length;
 				// Digits come most significant first, so score1 takes the ones digit: 125 gives
 				// [1,2,5], score1=5, score2=2, score3=1. Four or more digits change nothing.
-				switch(length){
+				switch(array.Length){
 				case 0: score1.sprite = null;
 					score2.sprite = null;
 					score3.sprite = null;

@@ -49,13 +49,10 @@ public class ToMau : MonoBehaviour {
 			int lenY = (int)(maxY - minY);
 
 			float magnitudeInRadius = 30.0F;
-			float strength = 1.0F;
-			float sqrRadius = magnitudeInRadius * magnitudeInRadius;
 			float sqrEdge = (magnitudeInRadius + 1) * (magnitudeInRadius + 1);
 
 			Color[] colors = eraseTex.GetPixels(minX, minY, lenX, lenY, 0);
 			Color[] pixelData = coverTex.GetPixels(minX, minY, lenX, lenY, 0);
-			Color masked = new Color (0f, 0f, 0f, 0f);
 			Vector2 offset = new Vector2(minX, minY);
 
 			for (int yy = 0; yy < lenY; yy++)

@@ -5,8 +5,7 @@ public class intro : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         // The sound starts 1.5s in. "Home" loads at 5 seconds.
-        AudioSource re1 = GetComponent<AudioSource>();
-        re1.PlayDelayed(1.5f);
+        GetComponent<AudioSource>().PlayDelayed(1.5f);
         Invoke("NextScene", 5f);
 	}
 	
