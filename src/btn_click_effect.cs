@@ -1,6 +1,5 @@
 using UnityEngine;
 using Holoville.HOTween;
-using Holoville.HOTween.Core;
 public abstract class btn_click_effect : HoTweenObject
 {
     bool isClick = false;
@@ -22,7 +21,7 @@ public abstract class btn_click_effect : HoTweenObject
         tp.Prop("localScale", new Vector3(1.2f, 1.2f, 1));
         tp.Ease(this.type);
         tp.OnComplete(_endAnimationOut);
-        Holoville.HOTween.HOTween.To(this.transform, this.timeEffect / 2, tp);
+        HOTween.To(this.transform, this.timeEffect / 2, tp);
     }
     void _endAnimationOut()
     {
@@ -30,7 +29,7 @@ public abstract class btn_click_effect : HoTweenObject
         tp.Prop("localScale", new Vector3(1f, 1f, 1));
         tp.Ease(this.type);
         tp.OnComplete(_EndAnimation);
-        Holoville.HOTween.HOTween.To(this.transform, this.timeEffect / 2, tp);
+        HOTween.To(this.transform, this.timeEffect / 2, tp);
     }
     void _EndAnimation()
     {
