@@ -6,17 +6,17 @@ public class Tween : MonoBehaviour {
 	/// <summary>
 	/// Every helper runs for one second except the timed PositionTo; loops go straight to HOTween.
 	/// </summary>
-	public static void ScaleTo(Transform trans, Vector3 pos,EaseType type, int loops){
+	public static void ScaleTo(Transform trans, Vector3 scale,EaseType type, int loops){
 		TweenParms parms = new TweenParms ();
-		parms.Prop ("localScale",pos);
+		parms.Prop ("localScale",scale);
 		parms.Ease (type);
 		parms.Loops (loops);
 		
 		HOTween.To (trans,1,parms);
 	}
-	public static void RotationTo(Transform trans, Vector3 pos,EaseType type){
+	public static void RotationTo(Transform trans, Vector3 angles,EaseType type){
 		TweenParms parms = new TweenParms ();
-		parms.Prop ("rotation",pos);
+		parms.Prop ("rotation",angles);
 		parms.Ease (type);
 		
 		

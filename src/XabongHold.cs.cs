@@ -8,7 +8,7 @@ public class XabongHold : Holdable {
 	private bool nhapnhay;
 	public Sprite[] sp;
 	public GameObject bg;
-	private bool ih;
+	private bool isHold;
 	public Animator ani;
 
 	public override void Prepare()
@@ -22,7 +22,7 @@ public class XabongHold : Holdable {
 		Normal ();
 		bg.SetActive (false);
 		render.sprite = sp [1];
-		ih = true;
+		isHold = true;
 		ani.Play ("normal", -1, 0);
 	}
 	public override void Holding()
@@ -31,7 +31,7 @@ public class XabongHold : Holdable {
 	public override void FinishHold()
 	{
 		render.sprite = sp [0];
-		ih = false;
+		isHold = false;
 	}
 	public override void EndHold()
 	{
@@ -84,7 +84,7 @@ public class XabongHold : Holdable {
 			yield return new WaitForSeconds(1f);
 		}
 		currentFrame = 0;
-		if (!ih) 
+		if (!isHold) 
 		{
 			render.sprite = sprite [currentFrame];
 		}

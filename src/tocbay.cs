@@ -10,9 +10,9 @@ public class tocbay : MonoBehaviour {
     void Update () {
 
         // k must stay non-zero. The push away from maysay has length 0.4/k, so k = 2 gives 0.2.
-        Vector3 eps = origin - maysay.position - Vector3.up;
-        float k = eps.magnitude;
-        Vector3 target_dir = -Vector3.up + 0.4f / k * (eps / k);
+        Vector3 offset = origin - maysay.position - Vector3.up;
+        float k = offset.magnitude;
+        Vector3 target_dir = -Vector3.up + 0.4f / k * (offset / k);
         transform.rotation = Quaternion.FromToRotation(-Vector3.up,target_dir - Vector3.up);
         Vector3 rot = transform.rotation.eulerAngles;
         if (rot.z > 180f) rot.z -= 360f;
